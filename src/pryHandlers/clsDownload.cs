@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.ComponentModel;
+using System.IO;
+using System.Windows.Forms;
+using pryHandlers;
+using System.Runtime.InteropServices;
+
+namespace pryHandlers
+{
+    public class clsDownload
+    {
+        #region Fields
+
+        private PatchXmlManager cXML;
+        private WebClient webClient;
+        public bool bEnabled;
+        private string baseUrl;
+        private Queue<string> downloadQueue;
+        public int currentProgress;
+        public int totalProgress;
+        public string strState;
+        public string strFileName;
+        public string strMBLeft;
+
+        #endregion Fields
+        [DllImport("Launcher.dll")]
+        private static extern bool MakeSerialKey();
+        #region Private Methods
+
+        private void EnqueueDownloads(IEnumerable<string> urls)
+        {
+            foreach (var iurl in urls)
+            {
+                downloadQueue.Enqueue(iurl);
+            }
+            bEnabled = false;
+	
+            DownloadNext();
+        }
+
+        private void DownloadNext()
+        {
+            long ak = 0;
+            if (downloadQueue.Any())
+            {
+                cXML = new PatchXmlManager();
+
+                using (webClient = new WebClient())
+                {
+                    webClient.DownloadProgressChanged += OnDownloadProgressChanged;
+                    webClient.DownloadFileCompleted += OnDownloadFileCompleted;
+
+                    var URL = downloadQueue.Dequeue();		// 파일이 큐에서 하나씩 빠져나감  Dequeue()는 큐에서 가장앞에 데이타를 꺼내오기만 하고 지운다
+                    var nURL = URL.Replace(baseUrl + "/", null);
+		 	var nName = URL.Substring(URL.LastIndexOf("/") + 1, URL.Length - URL.LastIndexOf("/") - 1);
+                    var nDir = nURL.Substring(0, nURL.LastIndexOf("/") + 1);
+                    var rtn = ak + long.Parse(currentProgress.ToString()) * cXML.CurrentFileSize(nURL) / cXML.TotalFileSize();
+                    ak = ak + cXML.CurrentFileSize(nURL);
+
+                    totalProgress = Convert.ToInt32(rtn);
+			if (!Directory.Exists(nDir) && nDir != "")
+                        Directory.CreateDirectory(nDir);
+
+                    try
+                    {
+                        webClient.DownloadFileAsync(new Uri(URL), Directory.GetCurrentDirectory() + "\\" + nURL);		//캐시전송 받기
+                        strFileName = string.Format(" “{0}” 업데이트 중", nName);						//파일 전송받는동안 진행
+                    }
+                    catch
+                    {
+                        MessageBox.Show("파일을 내려 받는 서버가 열려 있지 않습니다. \n1시간 이후에 재접속 해주시기 바랍니다", "노바-클라이언트 알림", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        Environment.Exit(0);
+                    }
+                }
+            }
+            else
+            {
+                strState = "게임을 실행중입니다. 파일 전송병합 작업이 끝나면 프로그램이 자동 종료됩니다.";				// 업데이트 끝났을 때 나오는 홤실...
+                bEnabled = true;
+                totalProgress = 100;
+                currentProgress = 100;
+
+                try
+                {
+                    MakeSerialKey();
+
+                    GameLauncher.StartGame();
+                    Environment.Exit(0);
+                }
+                catch
+                {
+                    MessageBox.Show("Mivotra.exe 실행에 실패 했습니다. \nGunz.exe가 이미 켜져있는지 확인 바랍니다.\n", "노바-클라이언트 알림", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Environment.Exit(0);
+                }
+            }
+        }
+
+        private void OnDownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
+        {
+            currentProgress = 0;
+
+            if (e.Error != null)
+                throw e.Error;
+            if (e.Cancelled)
+                return;
+
+            DownloadNext();
+        }
+
+        private void OnDownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
+        {
+            double value2;	//이미 받은 파일크기
+            double value3;	// 받아야 할 파일크기
+            double valueMore1;	// 이미 받은파일크기(MB)
+            double valueMore2;	// 받아야 할 파일크기(MB)
+            double value4;	// 퍼센트
+
+            value2 = double.Parse(e.BytesReceived.ToString());						// 이미 받은 파일크기
+            value3 = double.Parse(e.TotalBytesToReceive.ToString());					// 전체 초기 받아야 할 파일크기
+
+            valueMore1 = double.Parse((e.BytesReceived / 1024d / 1024d).ToString("0.0"));	// 이미 받은파일크기(MB)
+            valueMore2 = double.Parse((e.TotalBytesToReceive / 1024d / 1024d).ToString("0.0"));	// 받아야 할 파일크기(MB)
+            strMBLeft = string.Format("{0}MB 남음", (valueMore2 - valueMore1).ToString());				// 몇 메가 남았는지
+
+            value4 = (value2 / value3) * 100;									// 퍼센트
+            currentProgress = int.Parse(Math.Truncate(value4).ToString());
+        }
+
+        private bool DownloadPatchList()
+        {
+            try
+            {
+                WebClient web = new WebClient();
+                string value = web.DownloadString(baseUrl + "/patch/Patch.xml");
+                File.WriteAllText("Patch.xml", value);
+
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+        #endregion Private Methods
+
+        #region Public Methods
+
+        public void Start()
+        {
+            if (DownloadPatchList() == false)
+            {
+                MessageBox.Show("점검 중입니다. 잠시 후 다시 시도해주세요.\n", "노바-클라이언트 알림", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Environment.Exit(0);
+                return;
+            }
+
+            try
+            {
+                cXML = new PatchXmlManager();
+                this.EnqueueDownloads(cXML.Read(baseUrl));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                Environment.Exit(0);
+            }
+        }
+
+        #endregion Public Methods
+
+        #region Constructors
+
+        public clsDownload()
+        {
+            bEnabled = true;
+            baseUrl = @"http://patch-server.example:2424";
+            downloadQueue = new Queue<string>();
+            strState = "";
+            strFileName = "";
+            strMBLeft = "";
+        }
+
+        #endregion Constructors
+    }
+}
