@@ -138,7 +138,7 @@ namespace pryHandlers
 
         public long CurrentFileSize(string fileName)								//파일 크기 이름
         {
-            var cWebRequest = System.Net.WebRequest.Create("http://patch-server.example:2424/" + fileName);
+            var cWebRequest = System.Net.WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["PatchServer"] + "/" + fileName);
             cWebRequest.Method = "HEAD";
 
             using (System.Net.WebResponse resp = cWebRequest.GetResponse())		// 웹리스폰

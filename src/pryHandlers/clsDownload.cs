@@ -176,7 +176,7 @@ namespace pryHandlers
         public clsDownload()
         {
             bEnabled = true;
-            baseUrl = @"http://patch-server.example:2424";
+            baseUrl = System.Configuration.ConfigurationManager.AppSettings["PatchServer"];
             downloadQueue = new Queue<string>();
             strState = "";
             strFileName = "";
