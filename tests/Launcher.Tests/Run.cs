@@ -16,7 +16,7 @@ namespace Launcher.Tests
             return dir;
         }
 
-        public static Process Start(string file, string args, string folder)
+        public static Process Start(string file, string args, string folder, params string[] env)
         {
             var info = new ProcessStartInfo(file, args)
             {
@@ -26,15 +26,17 @@ namespace Launcher.Tests
                 RedirectStandardOutput = true,
                 RedirectStandardError = true
             };
+            foreach (string pair in env)
+                info.EnvironmentVariables[pair.Remove(pair.IndexOf('='))] = pair.Substring(pair.IndexOf('=') + 1);
             var process = Process.Start(info);
             process.StandardInput.Close();
             return process;
         }
 
         // Runs a managed program under mono in a folder and returns what it and its children printed.
-        public static string Mono(string exe, string args, string folder)
+        public static string Mono(string exe, string args, string folder, params string[] env)
         {
-            using (var process = Start("mono", "\"" + exe + "\" " + args, folder))
+            using (var process = Start("mono", "\"" + exe + "\" " + args, folder, env))
             {
                 var output = process.StandardOutput.ReadToEndAsync();
                 if (!process.WaitForExit(60000))
