@@ -39,6 +39,7 @@ namespace Launcher.Tests
             using (var process = Start("mono", "\"" + exe + "\" " + args, folder, env))
             {
                 var output = process.StandardOutput.ReadToEndAsync();
+                process.StandardError.ReadToEndAsync();		// drained, so a long error output cannot stall the program
                 if (!process.WaitForExit(60000))
                     process.Kill();
                 return output.Result;
