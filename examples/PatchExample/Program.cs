@@ -10,8 +10,15 @@ namespace PatchExample
         {
             if (args.Length == 0)
             {
-                new clsDownload().Start();
-                Thread.Sleep(Timeout.Infinite);		// clsDownload exits the process once it starts the game.
+                var download = new clsDownload();
+                download.Start();
+                int shown = -1;
+                while (true)		// clsDownload exits the process once it starts the game.
+                {
+                    if (download.totalProgress != shown)
+                        Console.WriteLine("Total {0}%", shown = download.totalProgress);
+                    Thread.Sleep(100);		// as often as the launcher's window shows it
+                }
             }
             else if (args[0] == "write")
                 new PatchXmlManager().Write();

@@ -24,6 +24,7 @@ namespace pryHandlers
         public string strState;
         public string strFileName;
         public string strMBLeft;
+        private long ak;
 
         #endregion Fields
         [DllImport("Launcher.dll")]
@@ -43,7 +44,6 @@ namespace pryHandlers
 
         private void DownloadNext()
         {
-            long ak = 0;
             if (downloadQueue.Any())
             {
                 cXML = new PatchXmlManager();
@@ -57,7 +57,7 @@ namespace pryHandlers
                     var nURL = URL.Replace(baseUrl + "/", null);
 		 	var nName = URL.Substring(URL.LastIndexOf("/") + 1, URL.Length - URL.LastIndexOf("/") - 1);
                     var nDir = nURL.Substring(0, nURL.LastIndexOf("/") + 1);
-                    var rtn = ak + long.Parse(currentProgress.ToString()) * cXML.CurrentFileSize(nURL) / cXML.TotalFileSize();
+                    var rtn = (ak * 100 + long.Parse(currentProgress.ToString()) * cXML.CurrentFileSize(nURL)) / cXML.TotalFileSize();
                     ak = ak + cXML.CurrentFileSize(nURL);
 
                     totalProgress = Convert.ToInt32(rtn);
@@ -102,12 +102,20 @@ namespace pryHandlers
         {
             currentProgress = 0;
 
-            if (e.Error != null)
-                throw e.Error;
-            if (e.Cancelled)
-                return;
+            try
+            {
+                if (e.Error != null)
+                    throw e.Error;
+                if (e.Cancelled)
+                    return;
 
-            DownloadNext();
+                DownloadNext();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                Environment.Exit(0);
+            }
         }
 
         private void OnDownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
@@ -125,7 +133,7 @@ namespace pryHandlers
             valueMore2 = double.Parse((e.TotalBytesToReceive / 1024d / 1024d).ToString("0.0"));	// 받아야 할 파일크기(MB)
             strMBLeft = string.Format("{0}MB 남음", (valueMore2 - valueMore1).ToString());				// 몇 메가 남았는지
 
-            value4 = (value2 / value3) * 100;									// 퍼센트
+            value4 = value3 == 0 ? 100 : (value2 / value3) * 100;									// 퍼센트
             currentProgress = int.Parse(Math.Truncate(value4).ToString());
         }
 
@@ -133,9 +141,11 @@ namespace pryHandlers
         {
             try
             {
-                WebClient web = new WebClient();
-                string value = web.DownloadString(baseUrl + "/patch/Patch.xml");
-                File.WriteAllText("Patch.xml", value);
+                using (WebClient web = new WebClient())
+                {
+                    string value = web.DownloadString(baseUrl + "/patch/Patch.xml");
+                    File.WriteAllText("Patch.xml", value);
+                }
 
                 return true;
             }

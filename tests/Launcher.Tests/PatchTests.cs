@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -14,14 +15,32 @@ namespace Launcher.Tests
     {
         static readonly string Example = Path.Combine(Run.Bin, "PatchExample.exe");
 
+        // Serves a folder as the patch server, each GET a little late so that the progress between files shows.
+        static Process Serve(string folder)
+        {
+            int port = new Uri(ConfigurationManager.AppSettings["PatchServer"]).Port;
+            var http = Run.Start("python3", "-u -c \"import http.server as s, time; get = s.SimpleHTTPRequestHandler.do_GET; "
+                + "s.SimpleHTTPRequestHandler.do_GET = lambda h: (time.sleep(0.3), get(h)); s.test(s.SimpleHTTPRequestHandler, port=" + port + ", bind='127.0.0.1')\"", folder);
+            http.StandardOutput.ReadLine();		// "Serving HTTP on ..." once it listens
+            return http;
+        }
+
+        static void CopyClient(string client)
+        {
+            foreach (string file in new[] { "PatchExample.exe", "PatchExample.exe.config", "pryHandlers.dll" })
+                File.Copy(Path.Combine(Run.Bin, file), Path.Combine(client, file));
+            File.Copy(Path.Combine(Run.Stubs, "libLauncher.so"), Path.Combine(client, "libLauncher.so"));
+        }
+
         [Fact]
         public void PatchAndPlayFetchesWhatDiffersThenStartsTheGame()
         {
             string server = Run.NewFolder(), client = Run.NewFolder();
+            string changed = new string('n', 9999), missing = new string('m', 9999);		// each outweighs Gunz.exe
             Directory.CreateDirectory(Path.Combine(server, "sub"));
-            File.WriteAllText(Path.Combine(server, "changed.txt"), "new");
+            File.WriteAllText(Path.Combine(server, "changed.txt"), changed);
             File.WriteAllText(Path.Combine(server, "same.txt"), "same");
-            File.WriteAllText(Path.Combine(server, "sub", "missing.txt"), "missing");
+            File.WriteAllText(Path.Combine(server, "sub", "missing.txt"), missing);
             File.Copy(Path.Combine(Run.Stubs, "Gunz.exe"), Path.Combine(server, "Gunz.exe"));
             Run.Mono(Example, "write", server);
             Directory.CreateDirectory(Path.Combine(server, "patch"));
@@ -29,23 +48,44 @@ namespace Launcher.Tests
 
             File.WriteAllText(Path.Combine(client, "changed.txt"), "old");
             File.WriteAllText(Path.Combine(client, "same.txt"), "same");
-            foreach (string file in new[] { "PatchExample.exe", "PatchExample.exe.config", "pryHandlers.dll" })
-                File.Copy(Path.Combine(Run.Bin, file), Path.Combine(client, file));
-            File.Copy(Path.Combine(Run.Stubs, "libLauncher.so"), Path.Combine(client, "libLauncher.so"));
+            CopyClient(client);
 
-            int port = new Uri(ConfigurationManager.AppSettings["PatchServer"]).Port;
-            using (var http = Run.Start("python3", "-u -m http.server " + port + " --bind 127.0.0.1 --directory " + server, server))
+            using (var http = Serve(server))
             {
-                http.StandardOutput.ReadLine();		// "Serving HTTP on ..." once it listens
                 string output = Run.Mono(Path.Combine(client, "PatchExample.exe"), "", client);
                 http.Kill();
                 string log = http.StandardError.ReadToEnd();
 
                 Assert.Contains("Gunz.exe started in " + client, output);
-                Assert.Equal("new", File.ReadAllText(Path.Combine(client, "changed.txt")));
-                Assert.Equal("missing", File.ReadAllText(Path.Combine(client, "sub", "missing.txt")));
+                Assert.Matches("Total [1-9][0-9]?%", output);		// between files
+                Assert.Equal(changed, File.ReadAllText(Path.Combine(client, "changed.txt")));
+                Assert.Equal(missing, File.ReadAllText(Path.Combine(client, "sub", "missing.txt")));
                 Assert.Contains("GET /changed.txt", log);
                 Assert.DoesNotContain("GET /same.txt", log);
+            }
+        }
+
+        [Fact]
+        public void AFileTheServerLacksStopsAtAMessageNotACrash()
+        {
+            string server = Run.NewFolder(), client = Run.NewFolder();
+            Directory.CreateDirectory(Path.Combine(server, "patch"));
+            File.WriteAllText(Path.Combine(server, "a.txt"), "a");
+            File.WriteAllText(Path.Combine(server, "patch", "Patch.xml"), "<PATCHINFO>"
+                + "<PATCHNODE><FILENAME>/a.txt</FILENAME><SIZE>1</SIZE><CHECKSUM>0</CHECKSUM></PATCHNODE>"
+                + "<PATCHNODE><FILENAME>/gone.txt</FILENAME><SIZE>1</SIZE><CHECKSUM>0</CHECKSUM></PATCHNODE></PATCHINFO>");
+            CopyClient(client);
+
+            using (var http = Serve(server))
+            using (var run = Run.Start("mono", "PatchExample.exe", client))
+            {
+                bool exited = run.WaitForExit(5000);		// the message box waits for a click
+                if (!exited)
+                    run.Kill();
+                http.Kill();
+
+                Assert.False(exited, run.StandardError.ReadToEnd());
+                Assert.Contains("HEAD /gone.txt", http.StandardError.ReadToEnd());
             }
         }
 
