@@ -24,7 +24,7 @@ namespace pryHandlers
         public string strState;
         public string strFileName;
         public string strMBLeft;
-        private long ak;
+        private long finishedBytes;
 
         #endregion Fields
         [DllImport("Launcher.dll")]
@@ -33,9 +33,9 @@ namespace pryHandlers
 
         private void EnqueueDownloads(IEnumerable<string> urls)
         {
-            foreach (var iurl in urls)
+            foreach (var url in urls)
             {
-                downloadQueue.Enqueue(iurl);
+                downloadQueue.Enqueue(url);
             }
             bEnabled = false;
 	
@@ -53,21 +53,21 @@ namespace pryHandlers
                     webClient.DownloadProgressChanged += OnDownloadProgressChanged;
                     webClient.DownloadFileCompleted += OnDownloadFileCompleted;
 
-                    var URL = downloadQueue.Dequeue();		// 파일이 큐에서 하나씩 빠져나감  Dequeue()는 큐에서 가장앞에 데이타를 꺼내오기만 하고 지운다
-                    var nURL = URL.Replace(baseUrl + "/", null);
-		 	var nName = URL.Substring(URL.LastIndexOf("/") + 1, URL.Length - URL.LastIndexOf("/") - 1);
-                    var nDir = nURL.Substring(0, nURL.LastIndexOf("/") + 1);
-                    var rtn = (ak * 100 + long.Parse(currentProgress.ToString()) * cXML.CurrentFileSize(nURL)) / cXML.TotalFileSize();
-                    ak = ak + cXML.CurrentFileSize(nURL);
+                    var url = downloadQueue.Dequeue();		// 파일이 큐에서 하나씩 빠져나감  Dequeue()는 큐에서 가장앞에 데이타를 꺼내오기만 하고 지운다
+                    var relativePath = url.Replace(baseUrl + "/", null);
+		 	var fileName = url.Substring(url.LastIndexOf("/") + 1, url.Length - url.LastIndexOf("/") - 1);
+                    var relativeDir = relativePath.Substring(0, relativePath.LastIndexOf("/") + 1);
+                    var total = (finishedBytes * 100 + currentProgress * cXML.CurrentFileSize(relativePath)) / cXML.TotalFileSize();
+                    finishedBytes = finishedBytes + cXML.CurrentFileSize(relativePath);
 
-                    totalProgress = Convert.ToInt32(rtn);
-			if (!Directory.Exists(nDir) && nDir != "")
-                        Directory.CreateDirectory(nDir);
+                    totalProgress = Convert.ToInt32(total);
+			if (!Directory.Exists(relativeDir) && relativeDir != "")
+                        Directory.CreateDirectory(relativeDir);
 
                     try
                     {
-                        webClient.DownloadFileAsync(new Uri(URL), Directory.GetCurrentDirectory() + "\\" + nURL);		//캐시전송 받기
-                        strFileName = string.Format(" “{0}” 업데이트 중", nName);						//파일 전송받는동안 진행
+                        webClient.DownloadFileAsync(new Uri(url), Directory.GetCurrentDirectory() + "\\" + relativePath);		//캐시전송 받기
+                        strFileName = string.Format(" “{0}” 업데이트 중", fileName);						//파일 전송받는동안 진행
                     }
                     catch
                     {
@@ -120,21 +120,21 @@ namespace pryHandlers
 
         private void OnDownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
-            double value2;	//이미 받은 파일크기
-            double value3;	// 받아야 할 파일크기
-            double valueMore1;	// 이미 받은파일크기(MB)
-            double valueMore2;	// 받아야 할 파일크기(MB)
-            double value4;	// 퍼센트
+            double bytesReceived;	//이미 받은 파일크기
+            double bytesToReceive;	// 받아야 할 파일크기
+            double mbReceived;	// 이미 받은파일크기(MB)
+            double mbToReceive;	// 받아야 할 파일크기(MB)
+            double percent;	// 퍼센트
 
-            value2 = double.Parse(e.BytesReceived.ToString());						// 이미 받은 파일크기
-            value3 = double.Parse(e.TotalBytesToReceive.ToString());					// 전체 초기 받아야 할 파일크기
+            bytesReceived = e.BytesReceived;						// 이미 받은 파일크기
+            bytesToReceive = e.TotalBytesToReceive;					// 전체 초기 받아야 할 파일크기
 
-            valueMore1 = double.Parse((e.BytesReceived / 1024d / 1024d).ToString("0.0"));	// 이미 받은파일크기(MB)
-            valueMore2 = double.Parse((e.TotalBytesToReceive / 1024d / 1024d).ToString("0.0"));	// 받아야 할 파일크기(MB)
-            strMBLeft = string.Format("{0}MB 남음", (valueMore2 - valueMore1).ToString());				// 몇 메가 남았는지
+            mbReceived = double.Parse((e.BytesReceived / 1024d / 1024d).ToString("0.0"));	// 이미 받은파일크기(MB)
+            mbToReceive = double.Parse((e.TotalBytesToReceive / 1024d / 1024d).ToString("0.0"));	// 받아야 할 파일크기(MB)
+            strMBLeft = string.Format("{0}MB 남음", mbToReceive - mbReceived);				// 몇 메가 남았는지
 
-            value4 = value3 == 0 ? 100 : (value2 / value3) * 100;									// 퍼센트
-            currentProgress = int.Parse(Math.Truncate(value4).ToString());
+            percent = bytesToReceive == 0 ? 100 : (bytesReceived / bytesToReceive) * 100;									// 퍼센트
+            currentProgress = (int)percent;
         }
 
         private bool DownloadPatchList()
