@@ -69,7 +69,7 @@ namespace pryHandlers
         #region Fields
 
         private DirectoryInfo dirInfo;
-        private XmlSerializer xmlInfo;
+        private XmlSerializer serializer;
         private Hashing.Md5Hasher hasher;
         private PatchInfo docPatch;
         #endregion Fields
@@ -84,36 +84,35 @@ namespace pryHandlers
                 {
                     if (file.Name != "Patch.xml" && file.Name != "EzFtp.exe" && file.Name != "Launcher.exe")
                     {
-                        string nURL = file.FullName.Remove(0, System.IO.Directory.GetCurrentDirectory().Count()).Replace("\\", "/");
+                        string relativePath = file.FullName.Remove(0, System.IO.Directory.GetCurrentDirectory().Length).Replace("\\", "/");
 
-                        Console.WriteLine(nURL);
+                        Console.WriteLine(relativePath);
 
                         docPatch.Items.Add(new PatchNode
                         {
-                            FILENAME = nURL,
+                            FILENAME = relativePath,
                             SIZE = file.Length,
                             CHECKSUM = hasher.ComputeMd5(file.FullName)
                         });
                     }
                 }
-                xmlInfo.Serialize(streamWriter, docPatch);		// 기존의 텍스트파일에 시리얼 라이즈(직할화)한것을 다시 붙인다.
+                serializer.Serialize(streamWriter, docPatch);		// 기존의 텍스트파일에 시리얼 라이즈(직할화)한것을 다시 붙인다.
                 Console.WriteLine("Done!");
                 Console.ReadLine();
             }
         }
 
-        public List<string> Read(string URL)
+        public List<string> Read(string baseUrl)
         {
             List<string> urlQueue = new List<string>();
 
             using (TextReader reader = new StreamReader("Patch.xml"))		//  리더 리드 읽는다.
             {
-                object obj = xmlInfo.Deserialize(XmlReader.Create(reader, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }));					//xmlInfo 디시리얼라이즈(객체화 / 역 직할화)
-                PatchInfo XMLDOC = (PatchInfo)obj;
+                PatchInfo patchInfo = (PatchInfo)serializer.Deserialize(XmlReader.Create(reader, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }));					//serializer 디시리얼라이즈(객체화 / 역 직할화)
 
                 reader.Close();
 
-                foreach (var cPatchFile in XMLDOC.Items)					//커런트 패치화일 / XMLDOC.items
+                foreach (var cPatchFile in patchInfo.Items)					//커런트 패치화일 / patchInfo.Items
                 {
                     string baseDir = Directory.GetCurrentDirectory();
                     string name = baseDir + cPatchFile.FILENAME;
@@ -122,7 +121,7 @@ namespace pryHandlers
                         throw new InvalidDataException("Invalid file name in patch list: " + cPatchFile.FILENAME);
 
                     if (!File.Exists(name) || cPatchFile.CHECKSUM != hasher.ComputeMd5(name))
-                        urlQueue.Add(URL + cPatchFile.FILENAME);
+                        urlQueue.Add(baseUrl + cPatchFile.FILENAME);
                 }
             }
 
@@ -138,13 +137,12 @@ namespace pryHandlers
 
         public long CurrentFileSize(string fileName)								//파일 크기 이름
         {
-            var cWebRequest = System.Net.WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["PatchServer"] + "/" + fileName);
-            cWebRequest.Method = "HEAD";
+            var request = System.Net.WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["PatchServer"] + "/" + fileName);
+            request.Method = "HEAD";
 
-            using (System.Net.WebResponse resp = cWebRequest.GetResponse())		// 웹리스폰
+            using (System.Net.WebResponse resp = request.GetResponse())		// 웹리스폰
             {
-                long contentLength = resp.ContentLength;
-                return contentLength;
+                return resp.ContentLength;
             }
         }
 
@@ -154,12 +152,11 @@ namespace pryHandlers
 
             using (TextReader reader = new StreamReader("Patch.xml"))
             {
-                object obj = xmlInfo.Deserialize(XmlReader.Create(reader, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }));
-                PatchInfo XMLDOC = (PatchInfo)obj;
+                PatchInfo patchInfo = (PatchInfo)serializer.Deserialize(XmlReader.Create(reader, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }));
 
                 reader.Close();
 
-                foreach (var cPatchFile in XMLDOC.Items)
+                foreach (var cPatchFile in patchInfo.Items)
                 {
                     total += cPatchFile.SIZE;
                 }
@@ -174,7 +171,7 @@ namespace pryHandlers
         public PatchXmlManager()														// 파일에서 텍스트 읽어올때
         {
             this.dirInfo = new DirectoryInfo(System.IO.Directory.GetCurrentDirectory());		//up로더에서 올리는 곳
-            this.xmlInfo = new XmlSerializer(typeof(PatchInfo));						// XML 설정해주는 것.
+            this.serializer = new XmlSerializer(typeof(PatchInfo));						// XML 설정해주는 것.
             hasher = new Hashing.Md5Hasher();
             this.docPatch = new PatchInfo();
         }
