@@ -6,11 +6,11 @@ namespace pryHandlers
 {
     public class clsServerStatus
     {
-        public bool PingHost(string _HostURI, int _PortNumber)
+        public bool PingHost(string hostName, int port)
         {
             try
             {
-                using (System.Net.Sockets.TcpClient client = new System.Net.Sockets.TcpClient(_HostURI, _PortNumber))
+                using (System.Net.Sockets.TcpClient client = new System.Net.Sockets.TcpClient(hostName, port))
                     return true;
             }
             catch (System.Net.Sockets.SocketException ex)
