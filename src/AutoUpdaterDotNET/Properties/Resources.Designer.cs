@@ -32,37 +32,37 @@ namespace AutoUpdaterDotNET.Properties {
             }
         }
 
-        internal static System.Drawing.Bitmap ResourceBitmap1() {
+        internal static System.Drawing.Bitmap ExitButton() {
             object obj = Manager.GetObject("exitbutton", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
 
-        internal static System.Drawing.Bitmap ResourceBitmap2() {
+        internal static System.Drawing.Bitmap Logo() {
             object obj = Manager.GetObject("logo", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
 
-        internal static System.Drawing.Bitmap ResourceBitmap3() {
+        internal static System.Drawing.Bitmap New() {
             object obj = Manager.GetObject("new", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
 
-        internal static System.Drawing.Bitmap ResourceBitmap4() {
+        internal static System.Drawing.Bitmap SmallLogo() {
             object obj = Manager.GetObject("SmallLogo", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
 
-        internal static System.Drawing.Bitmap ResourceBitmap5() {
+        internal static System.Drawing.Bitmap Start() {
             object obj = Manager.GetObject("start", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
 
-        internal static System.Drawing.Bitmap ResourceBitmap6() {
+        internal static System.Drawing.Bitmap Website() {
             object obj = Manager.GetObject("website", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
 
-        internal static System.Drawing.Bitmap ResourceBitmap7() {
+        internal static System.Drawing.Bitmap XBackground() {
             object obj = Manager.GetObject("xbackground", resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }

@@ -118,7 +118,7 @@ namespace pryLauncher.Properties
 			return (global::System.Drawing.Bitmap)@object;
 		}
 
-		internal static global::System.Drawing.Bitmap Gasr200OL()
+		internal static global::System.Drawing.Bitmap LoadBitmap624()
 		{
 			object @object = global::pryLauncher.Properties.Resources.Manager.GetObject(global::StringPool.StringTable.TOb1jhf2XX(624), global::pryLauncher.Properties.Resources.resourceCulture);
 			return (global::System.Drawing.Bitmap)@object;
