@@ -2,7 +2,7 @@ namespace StringPool
 {
 	/// <summary>
 	/// Holds the resource names that Properties.Resources asks for by number. They are hidden and are not
-	/// decoded here; no job uses those resources.
+	/// decoded here; nothing uses those resources.
 	/// </summary>
 	internal static class StringTable
 	{
